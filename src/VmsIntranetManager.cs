@@ -22,6 +22,7 @@ namespace VisionConnectSetup
             RegistryKey domain = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Internet Settings\ZoneMap\Domains\" + url);
             if (domain != null)
             {
+                domain.Close();
                 return true;
             }
             return false;

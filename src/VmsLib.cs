@@ -72,10 +72,11 @@ namespace VisionConnectSetup
                 {
                     break;
                 }
+                UdpClient client = null;
                 try
                 {
                     Byte[] sendbytes = new Byte[4096];
-                    UdpClient client = new UdpClient();
+                    client = new UdpClient();
                     // UDP port 1434 is the SQL Server Browser service; the one-byte request 3 asks
                     // it to list instances.
                     IPEndPoint ep = new IPEndPoint(Dns.GetHostEntry($"db{database_number}.vmsdata.example").AddressList[0], 1434);
@@ -104,7 +105,7 @@ namespace VisionConnectSetup
                         ins.Add(ins_new);
                     }
                 }
-                catch (Exception) { break; }
+                catch (Exception) { client?.Close(); break; }
 
                 database_number++;
             }
