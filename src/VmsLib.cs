@@ -95,10 +95,10 @@ namespace VisionConnectSetup
                     // Instance records are separated by ";;", so each line becomes one instance
                     // with ";"-separated fields.
                     data = data.Replace(";;", "\n");
-                    string[] sames = data.Split('\n');
-                    foreach (string g in util.removempty(sames))
+                    string[] records = data.Split('\n');
+                    foreach (string record in util.removempty(records))
                     {
-                        string[] param = g.Split(';');
+                        string[] param = record.Split(';');
                         // Takes field 1 as the server, 3 as the instance and 9 as the port; a
                         // short record throws and stops the search.
                         SqlInstance ins_new = new SqlInstance(param[1]+ ".vmsdata.example", param[3], Convert.ToInt32(param[9]));
@@ -129,23 +129,23 @@ namespace VisionConnectSetup
         public bool correct;
         public Exception exc;
         public double seconds;
-        public SqlInstance master;
+        public SqlInstance instance;
 
         public SQLretr(SqlInstance parent)
         {
-            this.master = parent;
+            this.instance = parent;
         }
 
         /// <summary>
         /// Keeps the exception with its type name and message for display.
         /// </summary>
-        public static SQLretr newFail(Exception exception, double sc, SqlInstance parent)
+        public static SQLretr newFail(Exception exception, double seconds, SqlInstance parent)
         {
             SQLretr s = new SQLretr(parent);
             s.exc = exception;
             s.correct = false;
             s.exctype = exception.GetType().Name;
-            s.seconds = sc;
+            s.seconds = seconds;
             s.excmsg = exception.Message;
             return s;
         }
@@ -153,11 +153,11 @@ namespace VisionConnectSetup
         /// <summary>
         /// On success the exception fields stay null.
         /// </summary>
-        public static SQLretr newSuccess(double sc, SqlInstance parent)
+        public static SQLretr newSuccess(double seconds, SqlInstance parent)
         {
             SQLretr s = new SQLretr(parent);
             s.correct = true;
-            s.seconds = sc;
+            s.seconds = seconds;
             return s;
         }
     }
